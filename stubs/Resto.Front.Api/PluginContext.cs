@@ -1,0 +1,22 @@
+// Stand-in for the point-of-sale host's plugin API: only the plugin log that the sink calls,
+// which writes each entry to standard output.
+using System;
+
+namespace Resto.Front.Api
+{
+    public static class PluginContext
+    {
+        public static PluginLog Log { get; } = new PluginLog();
+    }
+
+    public class PluginLog
+    {
+        public void Info(string message) => Console.WriteLine("INFO " + message);
+
+        public void Warn(string message) => Console.WriteLine("WARN " + message);
+
+        public void Error(string message) => Console.WriteLine("ERROR " + message);
+
+        public void Error(string message, Exception exception) => Error(message + Environment.NewLine + exception);
+    }
+}
