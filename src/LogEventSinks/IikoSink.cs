@@ -2,6 +2,7 @@ using Resto.Front.Api;
 using Serilog.Core;
 using Serilog.Events;
 using System;
+using System.Globalization;
 
 namespace Plugin.Extension.LogEventSinks
 {
@@ -18,7 +19,7 @@ namespace Plugin.Extension.LogEventSinks
         {
             // Rendering uses the format provider given at construction; a null provider falls back
             // to the current culture.
-            string message = logEvent.RenderMessage(_formatProvider);
+            string message = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
 
             // Only Error events pass an exception on; for every other level the exception is
             // dropped.
